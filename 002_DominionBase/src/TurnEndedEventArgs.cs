@@ -9,6 +9,11 @@ namespace DominionBase
     public class TurnEndedEventArgs : EventArgs
     {
         public Player Player;
+        /// <summary>
+        /// Who takes the next turn; a handler may change it, naming itself in NextGrantedBy.
+        /// </summary>
+        public IPlayer NextPlayer;
+        public object NextGrantedBy;
 
         public TurnEndedEventArgs(Player player)
         {

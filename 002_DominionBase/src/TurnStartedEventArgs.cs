@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using DominionBase.Players;
 
 namespace DominionBase
 {
@@ -9,6 +11,8 @@ namespace DominionBase
     public class TurnStartedEventArgs : EventArgs
     {
         public Player Player;
+        public Dictionary<string, Resolver<TurnStartedEventArgs>> Resolvers { get; } = new Dictionary<string, Resolver<TurnStartedEventArgs>>();
+        public List<object> HandledBy { get; } = new List<object>();
 
         public TurnStartedEventArgs(Player player)
         {

@@ -1219,6 +1219,42 @@ namespace DominionBase.Properties {
                 return ResourceManager.GetString("Base_Cellar_Second_Text", resourceCulture);
             }
         }
+        
+        internal static string NextTurn {
+            get {
+                return ResourceManager.GetString("NextTurn", resourceCulture);
+            }
+        }
+        
+        internal static string No {
+            get {
+                return ResourceManager.GetString("No", resourceCulture);
+            }
+        }
+        
+        internal static string ResolveCard {
+            get {
+                return ResourceManager.GetString("ResolveCard", resourceCulture);
+            }
+        }
+        
+        internal static string SetAside {
+            get {
+                return ResourceManager.GetString("SetAside", resourceCulture);
+            }
+        }
+        
+        internal static string TopdeckCard {
+            get {
+                return ResourceManager.GetString("TopdeckCard", resourceCulture);
+            }
+        }
+        
+        internal static string Yes {
+            get {
+                return ResourceManager.GetString("Yes", resourceCulture);
+            }
+        }
     }
 }
 

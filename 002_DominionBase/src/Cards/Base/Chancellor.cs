@@ -1,4 +1,5 @@
 using DominionBase.Enums;
+using DominionBase.Piles;
 using DominionBase.Players;
 using DominionBase.Properties;
 
