@@ -52,7 +52,7 @@ namespace DominionBase
         {
             foreach (string name in playerNames)
                 Players.Add(new Player(this, name, decide));
-            Table = new Table(this, Players.Count, kingdom.Where(t => t.IsSubclassOf(typeof(Card))));
+            Table = new Table(this, Players.Count, kingdom);
             var kingdomSupplies = Table.TableEntities.Values.OfType<ISupply>().Where(s => s.Randomizer.Location == Location.Kingdom).ToList();
             foreach (ISupply supply in kingdomSupplies)
                 supply.Randomizer.SetupSupply(this, supply);
@@ -60,6 +60,12 @@ namespace DominionBase
                 player.Setup();
             foreach (ISupply supply in kingdomSupplies)
                 supply.Randomizer.Finalize(this, supply);
+            foreach (Event eventCard in Events)
+            {
+                eventCard.Init(this, Players);
+                foreach (IPlayer player in Players)
+                    eventCard.AddPlayer(player);
+            }
             ActivePlayer = Players[0];
         }
 
@@ -68,6 +74,7 @@ namespace DominionBase
         public ITable Table { get; }
         public List<Turn> TurnsTaken { get; } = new List<Turn>();
         public List<string> Log { get; } = new List<string>();
+        public IEnumerable<Event> Events => Table.TableEntities.Values.OfType<Event>();
 
         /// <summary>
         /// The final scores, filled when the game ends.
@@ -130,12 +137,14 @@ namespace DominionBase
         }
 
         /// <summary>
-        /// The victory points of all of the player's cards.
+        /// The victory points of all of the player's cards and of what the events add.
         /// </summary>
         public int ComputeScore(IPlayer player)
         {
             var collection = new DisplayableCollection();
             collection.AddRange(((Player)player).AllCards);
+            foreach (Event eventCard in Events)
+                eventCard.End(player, collection);
             return collection.OfType<IPoints>().Sum(p => p.VictoryPoints);
         }
     }

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using DominionBase.Cards;
-using DominionBase.Cards.Universal;
+using DominionBase.Cards.Adventures;
 using DominionBase.Enums;
 using DominionBase.Piles;
 using DominionBase.Players;
@@ -69,6 +69,8 @@ namespace DominionBase
         void PlayCard(Card card, DeckLocation location);
         void PlayCard(Card card, PlayerMode previousMode);
         PlayerMode PutCardIntoPlay(Card card, string fromText);
+        void AddToken(Token token);
+        void RemoveToken(Token token);
     }
 
     /// <summary>
@@ -87,6 +89,7 @@ namespace DominionBase
             _Game = game;
             Name = name;
             _decide = decide;
+            TokenPiles[Cards.Empires.TypeClass.DebtToken] = new TokenCollection();
         }
 
         public string Name { get; }
@@ -150,7 +153,7 @@ namespace DominionBase
         {
             for (int i = 0; i < 10; i++)
             {
-                Card card = Card.CreateInstance(i < 7 ? TypeClass.Copper : TypeClass.Estate);
+                Card card = Card.CreateInstance(i < 7 ? Cards.Universal.TypeClass.Copper : Cards.Universal.TypeClass.Estate);
                 card.Owner = this;
                 DiscardPile.Add(card);
             }
@@ -426,6 +429,10 @@ namespace DominionBase
             return card;
         }
 
+        /// <summary>
+        /// Draws the cards, then adds the Actions, Buys, money and Coffers; fromEvent tells that an
+        /// event gives it.
+        /// </summary>
         public void ReceiveBenefit(ICardBase source, CardBenefit benefit, bool fromEvent = false)
         {
             Draw(benefit.Cards, DeckLocation.Hand);
@@ -433,7 +440,7 @@ namespace DominionBase
             Buys += benefit.Buys;
             Currency += benefit.Currency;
             Coffers += benefit.Coffers;
-            if (benefit.Any && !fromEvent)
+            if (benefit.Any)
                 _Game.SendMessage(this, source, benefit.Text);
         }
 
@@ -477,10 +484,26 @@ namespace DominionBase
                 foreach (IPlayer player in _Game.Players)
                     card.IsAttackBlocked[player] = false;
             card.FollowInstructions(this);
+            if (_Game.Table.TableEntities.TryGetValue(card.Type, out ITableable pile))
+                foreach (PlayerToken token in pile.Tokens.OfType<PlayerToken>().Where(t => t.Owner == this))
+                    ReceiveBenefit(card, token.Benefit);
             PlayerMode = previousMode;
         }
 
         #endregion
+
+        /// <summary>
+        /// Puts the token on the player's pile of its kind.
+        /// </summary>
+        public void AddToken(Token token)
+        {
+            TokenPiles[token.GetType()].Add(token);
+        }
+
+        public void RemoveToken(Token token)
+        {
+            TokenPiles[token.GetType()].Remove(token);
+        }
 
         #region Turn
 
@@ -548,7 +571,7 @@ namespace DominionBase
                     .OrderByDescending(b => (Currency)b.CurrentCost).ThenBy(b => b.Name).ToList();
                 var triggers = new ICardBaseCollection();
                 triggers.AddRange(buyables);
-                var result = MakeChoice(new Choice("Choose what to buy", null, triggers, buyables.Select(b => b.Name).ToList(), this, 0));
+                var result = MakeChoice(new Choice("Choose what to buy", null, triggers, buyables.Select(b => b.Name).ToList(), this, 0, 1, ChoiceOutcome.Buy));
                 IBuyable bought = buyables.FirstOrDefault(b => result.Options.Contains(b.Name));
                 if (bought == null)
                     break;

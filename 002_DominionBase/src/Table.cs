@@ -37,8 +37,8 @@ namespace DominionBase
     }
 
     /// <summary>
-    /// Lays out the base piles at their counts for the number of players, and ten of each kingdom
-    /// card.
+    /// Lays out the base piles at their counts for the number of players, ten of each kingdom
+    /// card, and the kingdom's events.
     /// </summary>
     public class Table : ITable
     {
@@ -53,7 +53,12 @@ namespace DominionBase
             Province = AddSupply(new Supply(game, TypeClass.Province, victoryCount));
             Curse = AddSupply(new Supply(game, TypeClass.Curse, 10 * (playerCount - 1)));
             foreach (Type type in kingdom)
-                AddSupply(new Supply(game, type, 10));
+            {
+                if (type.IsSubclassOf(typeof(Event)))
+                    TableEntities[type] = Event.CreateInstance(type);
+                else
+                    AddSupply(new Supply(game, type, 10));
+            }
         }
 
         private ISupply AddSupply(ISupply supply)

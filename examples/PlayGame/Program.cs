@@ -18,7 +18,7 @@ namespace PlayGame
         {
             var known = typeof(Game).Assembly.GetTypes()
                 .Where(t => !t.IsAbstract && t.GetConstructor(Type.EmptyTypes) != null && t.Namespace != "DominionBase.Cards.Universal"
-                    && (t.IsSubclassOf(typeof(Card)) && Card.CreateInstance(t).Location == Location.Kingdom))
+                    && (t.IsSubclassOf(typeof(Event)) || t.IsSubclassOf(typeof(Card)) && Card.CreateInstance(t).Location == Location.Kingdom))
                 .ToList();
             var kingdom = new List<Type>();
             foreach (string name in args.Length > 0 ? args : known.Select(t => t.Name).ToArray())
@@ -43,8 +43,8 @@ namespace PlayGame
         }
 
         /// <summary>
-        /// Plays an Action when it can, buys the dearest thing it can afford (never a Curse), takes
-        /// the first option, discards and trashes Victory cards and Curses first, and otherwise
+        /// Plays an Action when it can, buys the dearest thing it can afford (never a Curse; one of
+        /// the equally dear at random), takes the first option, discards and trashes Victory cards and Curses first, and otherwise
         /// picks the fewest cards it must.
         /// </summary>
         private static ChoiceResult Decide(IPlayer player, Choice choice)
@@ -52,7 +52,14 @@ namespace PlayGame
             switch (choice.ChoiceType)
             {
                 case ChoiceType.GenericSimpleChoice:
-                    return new ChoiceResult(choice.Options.Where(o => o != "Curse").Take(Math.Max(1, choice.Minimum)).ToList());
+                    // What to buy comes as the names of the buyable piles and events, dearest first.
+                    var buyables = choice.CardTriggers.OfType<IBuyable>().Where(b => choice.ChoiceOutcome == ChoiceOutcome.Buy && b.Name != "Curse").ToList();
+                    if (buyables.Count > 0)
+                    {
+                        var dearest = buyables.Where(b => b.CurrentCost == buyables[0].CurrentCost).ToList();
+                        return new ChoiceResult(new List<string> { dearest[Random.Shared.Next(dearest.Count)].Name });
+                    }
+                    return new ChoiceResult(choice.Options.Take(Math.Max(1, choice.Minimum)).ToList());
                 case ChoiceType.SupplyChooser:
                     return new ChoiceResult(choice.Supplies.Values.OrderByDescending(s => s.CurrentCost.Coin.Value).FirstOrDefault());
                 default:

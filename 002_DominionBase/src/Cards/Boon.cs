@@ -7,6 +7,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 using System.Xml;
+using Static_Things;
 using Categories = DominionBase.Enums.Categories;
 using Location = DominionBase.Enums.Location;
 using Operation = DominionBase.Enums.Operation;

@@ -38,8 +38,8 @@ namespace DominionBase.Piles
         /// <summary>
         /// Options to pick, about the given cards.
         /// </summary>
-        public Choice(string text, ICardBase source, ICardBaseCollection cardTriggers, List<string> options, IPlayer player, int minimum = 1, int maximum = 1)
-            : this(text, source, ChoiceOutcome.Select, player, minimum, maximum)
+        public Choice(string text, ICardBase source, ICardBaseCollection cardTriggers, List<string> options, IPlayer player, int minimum = 1, int maximum = 1, ChoiceOutcome outcome = ChoiceOutcome.Select)
+            : this(text, source, outcome, player, minimum, maximum)
         {
             CardTriggers = cardTriggers;
             Options = options;

@@ -1,5 +1,6 @@
 using System.Linq;
 using DominionBase.Enums;
+using DominionBase.Piles;
 using DominionBase.Players;
 using DominionBase.Properties;
 
