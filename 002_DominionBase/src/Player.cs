@@ -476,10 +476,13 @@ namespace DominionBase
         }
 
         /// <summary>
-        /// Follows the instructions of a card in play, then goes back to the mode given.
+        /// Follows the instructions of a card in play, then goes back to the mode given. Playing an
+        /// Action costs an Action.
         /// </summary>
         public void PlayCard(Card card, PlayerMode previousMode)
         {
+            if (card.Category.HasFlag(Categories.Action))
+                Actions--;
             if (card.Category.HasFlag(Categories.Attack))
                 foreach (IPlayer player in _Game.Players)
                     card.IsAttackBlocked[player] = false;
@@ -555,7 +558,6 @@ namespace DominionBase
                 var result = MakeChoice(new Choice(Resource.ChooseActionPlay, null, Hand[Categories.Action], ChoiceOutcome.Play, this));
                 if (!result.Cards.Any())
                     break;
-                Actions--;
                 PlayCard(result.Cards[0], DeckLocation.InPlay);
             }
 

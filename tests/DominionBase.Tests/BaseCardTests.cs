@@ -84,7 +84,7 @@ namespace DominionBase.Tests
 
             t.Alice.PlayCard(t.InHand(t.Alice, typeof(Cellar)), DeckLocation.InPlay);
 
-            Assert.Equal(2, t.Alice.Actions);
+            Assert.Equal(1, t.Alice.Actions);
             Assert.Equal(new[] { "Copper", "Gold", "Silver" }, t.Alice.Hand.Select(c => c.Name));
             Assert.Contains(t.Alice.DiscardPile, c => c.Name == "Duchy");
             Assert.Equal(3, t.Asked.Single().Maximum);

@@ -100,10 +100,10 @@ namespace DominionBase.Tests
         public void TrainingPutsTheCoinTokenOnAnActionPile()
         {
             var t = NewGame();
+            t.Lay(t.Alice, DeckLocation.Hand, typeof(Cellar));
             t.Answer(c => new ChoiceResult(c.Supplies[typeof(Cellar)]));
 
             EventOf<Training>(t).Bought(t.Alice);
-            t.Lay(t.Alice, DeckLocation.Hand, typeof(Cellar));
             t.Alice.PlayCard(t.Alice.Hand[0], DeckLocation.InPlay);
 
             Assert.All(t.Asked[0].Supplies.Values, s => Assert.True(s.Category.HasFlag(Categories.Action)));

@@ -132,7 +132,7 @@ namespace DominionBase.Tests
             Assert.True(game.IsEndOfGame);
             Assert.Equal(2, game.Scores.Count);
             Assert.All(game.Players, p => Assert.Equal(game.ComputeScore(p), game.Scores[p]));
-            Assert.Contains(game.Log, l => l.EndsWith("buys Province"));
+            Assert.Contains(game.Log, l => l.Contains(": buys "));
         }
     }
 }

@@ -36,13 +36,14 @@ namespace DominionBase.Tests
 
         /// <summary>
         /// Empties the place and fills it with new cards of the types, taken from the table, the
-        /// first one on top.
+        /// first one on top; what these gains asked is forgotten.
         /// </summary>
         public CardCollection Lay(Player player, DeckLocation location, params Type[] types)
         {
             player.RetrieveCardsFrom(location);
             foreach (Type type in types)
                 player.Gain((ISupply)Game.Table.TableEntities[type], null, location, DeckPosition.Bottom);
+            Asked.Clear();
             return player.Hand;
         }
 

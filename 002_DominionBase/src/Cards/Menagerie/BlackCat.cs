@@ -55,7 +55,8 @@ namespace DominionBase.Cards.Menagerie
         public override void AddedTo(DeckLocation location, IPlayer player)
         {
             base.AddedTo(location, player);
-            if (location == DeckLocation.InPlay)
+            // Hooks the other players' gains while in hand, where the reaction is played from.
+            if (location == DeckLocation.Hand)
             {
                 // Existing subscriptions are removed from every player and re-added for all but
                 // this player, so each player holds at most one.

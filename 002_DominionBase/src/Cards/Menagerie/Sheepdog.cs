@@ -32,9 +32,9 @@ namespace DominionBase.Cards.Menagerie
         public override void AddedTo(DeckLocation location, IPlayer player)
         {
             base.AddedTo(location, player);
-            // Only hooks gains when put into play; the old handler is dropped first, so repeated
-            // plays never double-subscribe.
-            if (location == DeckLocation.InPlay)
+            // Only hooks gains while in hand, where the reaction is played from; the old handler
+            // is dropped first, so repeated additions never double-subscribe.
+            if (location == DeckLocation.Hand)
             {
                 if (_CardGainedHandler != null)
                 {

@@ -37,7 +37,8 @@ namespace DominionBase.Cards.Menagerie
         public override void AddedTo(DeckLocation location, IPlayer player)
         {
             base.AddedTo(location, player);
-            if (location == DeckLocation.InPlay)
+            // Hooks gains while in hand, where the reaction is discarded from.
+            if (location == DeckLocation.Hand)
             {
                 if (_CardGainedHandler != null)
                 {

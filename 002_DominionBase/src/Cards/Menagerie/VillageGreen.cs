@@ -101,6 +101,8 @@ namespace DominionBase.Cards.Menagerie
             e.Cards.Remove(this);
             player.AddCardInto(DeckLocation.Revealed, this, DeckPosition.Automatic);
 
+            // The added action pays for the reaction play.
+            player.Actions++;
             player.PlayCard(PhysicalCard, DeckLocation.InPlay);
             e.HandledBy.Add(this);
         }
