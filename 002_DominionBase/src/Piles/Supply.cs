@@ -61,13 +61,18 @@ namespace DominionBase.Piles
         }
 
         /// <summary>
-        /// Removes the top card and returns it, or null when the pile is empty.
+        /// Removes the top card and returns it, or null when the pile is empty. The first card taken
+        /// moves the pile's Trade Route token to the table's Trade Route pile.
         /// </summary>
         public Card Take()
         {
             Card card = TopCard;
-            if (card != null)
-                _cards.Remove(card);
+            if (card == null)
+                return null;
+            _cards.Remove(card);
+            Token token = Tokens.OfType<Cards.Prosperity.TradeRouteToken>().FirstOrDefault();
+            if (token != null && _Game.Table.TokenPiles.TryGetValue(Cards.Prosperity.TypeClass.TradeRouteToken, out TokenCollection tradeRoute))
+                tradeRoute.Add(RemoveToken(token));
             return card;
         }
 
