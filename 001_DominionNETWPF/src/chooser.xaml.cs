@@ -9,10 +9,12 @@ using System.Windows.Input;
 using Dominion;
 using DominionBase;
 using DominionBase.Cards;
+using DominionBase.Piles;
 using DominionBase.Players;
 using DominionBase.Enums;
 using System.Windows.Interop;
 using System.Runtime.InteropServices;
+using Visibility = System.Windows.Visibility;
 
 namespace Dominion.NET_WPF
 {
@@ -52,7 +54,8 @@ namespace Dominion.NET_WPF
 
       if (Choice != null)
       {
-        this.Title += string.Format(" Played: {0}", Choice.CardSource.Name);
+        // The turn's own choices (what to play, what to buy) have no card behind them.
+        this.Title += string.Format(" Played: {0}", Choice.CardSource?.Name);
         this.tbText.Text = string.Format("{1}{0}{2}", System.Environment.NewLine, Player, Choice.Text.RenderText());
 
         switch (Choice.ChoiceType)

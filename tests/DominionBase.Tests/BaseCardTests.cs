@@ -113,6 +113,8 @@ namespace DominionBase.Tests
             t.AnswerOption(0);
 
             t.Alice.PlayCard(t.Alice.Hand[0], DeckLocation.InPlay);
+            Assert.Equal(ChoiceType.GenericSimpleChoice, t.Asked[0].ChoiceType);
+            Assert.Equal(new[] { "Yes", "No" }, t.Asked[0].Options);
             Assert.Equal(2, t.Alice.Currency.Coin.Value);
             Assert.Equal(5, t.Alice.DrawPile.Count);
 
