@@ -34,6 +34,7 @@ namespace DominionBase.Tests
             Assert.Contains("Save", t.Asked[0].Options);
             Assert.Equal(ChoiceType.HandChooser, t.Asked[1].ChoiceType);
             Assert.DoesNotContain("Save", t.Asked[2].Options);
+            Assert.Equal(new[] { "Copper", "Curse" }, t.Asked[2].Options);
             Assert.Equal(new[] { "Save" }, t.Game.TurnsTaken[0].CardsBought.Select(c => c.Name));
             Assert.Equal(6, t.Alice.Hand.Count);
             Assert.Single(t.Alice.Hand, c => c.Name == "Duchy");

@@ -82,6 +82,5 @@ namespace DominionBase.Cards
     public class CardsSettings
     {
         public string Name { get; set; }
-        public CardSettingCollection CardSettingCollection { get; set; } = new CardSettingCollection();
     }
 }
