@@ -17,7 +17,7 @@ namespace PlayGame
         public static int Main(string[] args)
         {
             var known = typeof(Game).Assembly.GetTypes()
-                .Where(t => !t.IsAbstract && t.GetConstructor(Type.EmptyTypes) != null && t.Namespace != "DominionBase.Cards.Universal"
+                .Where(t => !t.IsAbstract && t.GetConstructor(Type.EmptyTypes) != null
                     && (t.IsSubclassOf(typeof(Event)) || t.IsSubclassOf(typeof(Card)) && Card.CreateInstance(t).Location == Location.Kingdom))
                 .ToList();
             var kingdom = new List<Type>();
