@@ -456,11 +456,7 @@ namespace DominionBase
             foreach (DeckLocation from in new[] { DeckLocation.Hand, DeckLocation.Revealed, DeckLocation.Private, DeckLocation.Deck, DeckLocation.Discard })
                 if (RetrieveCardFrom(from, card) != null)
                     break;
-            AddCardInto(location, card);
-            _Game.SendMessage(this, null, "plays", card);
-            PlayerMode mode = PlayerMode;
-            PlayerMode = PlayerMode.Playing;
-            PlayCard(card, mode);
+            PlayCard(card, PutCardInto(location, card, null));
         }
 
         /// <summary>
@@ -468,7 +464,12 @@ namespace DominionBase
         /// </summary>
         public PlayerMode PutCardIntoPlay(Card card, string fromText)
         {
-            AddCardInto(DeckLocation.InPlay, card);
+            return PutCardInto(DeckLocation.InPlay, card, fromText);
+        }
+
+        private PlayerMode PutCardInto(DeckLocation location, Card card, string fromText)
+        {
+            AddCardInto(location, card);
             _Game.SendMessage(this, null, "plays", card, fromText);
             PlayerMode mode = PlayerMode;
             PlayerMode = PlayerMode.Playing;
