@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using DominionBase.Cards;
 using DominionBase.Cards.Adventures;
@@ -567,6 +568,14 @@ namespace DominionBase
                 PlayCard(treasure, DeckLocation.InPlay);
 
             Phase = PhaseEnum.Buy;
+            if (Coffers > 0)
+            {
+                var options = Enumerable.Range(0, Coffers + 1).Reverse().Select(i => i.ToString(CultureInfo.InvariantCulture)).ToList();
+                int spent = int.Parse(MakeChoice(new Choice("How many Coffers do you spend?", null, new ICardBaseCollection(), options, this)).Options[0], CultureInfo.InvariantCulture);
+                Coffers -= spent;
+                Currency += new Currency(spent);
+                _Game.SendMessage(this, null, "spends", spent, "Coffers");
+            }
             while (Buys > 0)
             {
                 var buyables = _Game.Table.TableEntities.Values.OfType<IBuyable>()

@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
+using DominionBase.Cards;
 using DominionBase.Cards.Guilds2ndEdition;
 using DominionBase.Cards.Prosperity2ndEdition;
 using DominionBase.Cards.Universal;
@@ -73,6 +74,7 @@ namespace DominionBase.Tests
             var t = NewGame();
             t.Lay(t.Alice, DeckLocation.Hand, typeof(MerchantGuild), typeof(Copper), typeof(Copper));
             t.Answer(c => new ChoiceResult(c.Cards));
+            t.Answer(c => new ChoiceResult(new List<string> { "0" }));
             t.Answer(c => new ChoiceResult(new List<string> { "Silver" }));
             t.Answer(c => new ChoiceResult(new List<string> { "Copper" }));
 
@@ -81,6 +83,24 @@ namespace DominionBase.Tests
             Assert.Equal(3, t.Alice.Coffers);
             t.Alice.Gain(t.Game.Table.Silver, null);
             Assert.Equal(3, t.Alice.Coffers);
+        }
+
+        [Theory]
+        [InlineData("2", 5, 0)]
+        [InlineData("0", 3, 2)]
+        public void CoffersSpentInTheBuyPhaseAddToTheCoins(string spend, int cost, int kept)
+        {
+            var t = NewGame();
+            t.Lay(t.Alice, DeckLocation.Hand, typeof(CandlestickMaker), typeof(Copper), typeof(Copper), typeof(Copper));
+            t.Answer(c => new ChoiceResult(c.Cards));
+            t.Answer(c => new ChoiceResult(new List<string> { spend }));
+            t.AnswerOption(0);
+
+            t.Game.PlayTurn();
+
+            Assert.Equal(new[] { "2", "1", "0" }, t.Asked[1].Options);
+            Assert.Equal(cost, ((Card)t.Game.TurnsTaken.Single().CardsBought.Single()).BaseCost.Coin.Value);
+            Assert.Equal(kept, t.Alice.Coffers);
         }
 
         [Fact]
