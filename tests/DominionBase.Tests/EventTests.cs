@@ -44,6 +44,15 @@ namespace DominionBase.Tests
         }
 
         [Fact]
+        public void AnEventIsLoadedFromTheTypeElementOfItsNode()
+        {
+            var doc = new System.Xml.XmlDocument();
+            doc.LoadXml($"<event><type>{typeof(Save).AssemblyQualifiedName}</type></event>");
+
+            Assert.IsType<Save>(Event.Load(null, doc.DocumentElement));
+        }
+
+        [Fact]
         public void AnEventIsNotBoughtWhileThePlayerHoldsDebt()
         {
             var t = NewGame();

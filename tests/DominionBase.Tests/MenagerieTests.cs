@@ -124,19 +124,21 @@ namespace DominionBase.Tests
         }
 
         [Fact]
-        public void DelayPlaysTheSetAsideActionAtTheStartOfTheNextTurn()
+        public void DelayPlaysEachSetAsideActionAtTheStartOfTheNextTurn()
         {
             var t = NewGame();
-            t.Lay(t.Alice, DeckLocation.Hand, typeof(Sheepdog), typeof(Copper));
+            t.Lay(t.Alice, DeckLocation.Hand, typeof(Sheepdog), typeof(Sheepdog), typeof(Copper));
+            t.AnswerCards(c => true);
             t.AnswerCards(c => true);
 
             EventOf<Delay>(t).Bought(t.Alice);
-            Assert.Equal(new[] { "Sheepdog" }, t.Asked[0].Cards.Select(c => c.Name));
+            EventOf<Delay>(t).Bought(t.Alice);
+            Assert.Equal(new[] { "Sheepdog", "Sheepdog" }, t.Asked[0].Cards.Select(c => c.Name));
             t.Game.PlayTurn();
             t.Game.PlayTurn();
             t.Game.PlayTurn();
 
-            Assert.Contains("Alice: plays Sheepdog from Delay", t.Game.Log);
+            Assert.Equal(2, t.Game.Log.Count(l => l == "Alice: plays Sheepdog from Delay"));
             Assert.Empty(t.Alice.PlayerMats[Cards.Menagerie.TypeClass.DelaySetAside]);
         }
 
@@ -158,20 +160,20 @@ namespace DominionBase.Tests
         }
 
         [Fact]
-        public void ReapSetsAsideAGoldAndPlaysItNextTurn()
+        public void ReapSetsAsideAGoldAndPlaysItNextTurnEachTimeItIsBought()
         {
             var t = NewGame();
             EventOf<Reap>(t).Bought(t.Alice);
-            Card gold = t.Alice.PlayerMats[Cards.Menagerie.TypeClass.ReapSetAside].Single();
-            Assert.IsType<Gold>(gold);
+            EventOf<Reap>(t).Bought(t.Alice);
+            Assert.All(t.Alice.PlayerMats[Cards.Menagerie.TypeClass.ReapSetAside], gold => Assert.IsType<Gold>(gold));
 
             t.Game.PlayTurn();
             t.Game.PlayTurn();
             t.Lay(t.Alice, DeckLocation.Hand);
             t.Game.PlayTurn();
 
-            Assert.Contains("Alice: plays Gold from Reap", t.Game.Log);
-            Assert.Contains("Silver", t.Asked.Last(c => c.ChoiceOutcome == ChoiceOutcome.Buy).Options);
+            Assert.Equal(2, t.Game.Log.Count(l => l == "Alice: plays Gold from Reap"));
+            Assert.Contains("Gold", t.Asked.Last(c => c.ChoiceOutcome == ChoiceOutcome.Buy).Options);
             Assert.Empty(t.Alice.PlayerMats[Cards.Menagerie.TypeClass.ReapSetAside]);
         }
 

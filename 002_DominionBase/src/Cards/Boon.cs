@@ -412,13 +412,13 @@ public abstract class Boon : IBoon, IComparable<Boon>
     }
 
     /// <summary>
-    /// A null obj reaches the name comparison below, which reads obj.Name.
+    /// A null obj reaches the name comparison below and sorts first.
     /// </summary>
     public int CompareTo(ITableable obj)
     {
         if (obj != null) return CompareTo((IDisplayable)obj);
 
-        return string.Compare(Name, obj.Name, StringComparison.CurrentCulture);
+        return string.Compare(Name, obj?.Name, StringComparison.CurrentCulture);
     }
 
     #endregion
@@ -537,16 +537,16 @@ public abstract class Boon : IBoon, IComparable<Boon>
     }
 
     /// <summary>
-    /// Reads a "type" attribute, unlike the static Load, and builds an instance that is then thrown
-    /// away, so this object's state does not change.
+    /// Reads the "type" child element, as the static Load does, and builds an instance that is then
+    /// thrown away, so this object's state does not change.
     /// </summary>
     public void Load(XmlNode xnEntity)
     {
         if (xnEntity == null) return;
 
-        XmlNode node = xnEntity.Attributes["type"];
+        XmlNode node = xnEntity.SelectSingleNode("type");
 
-        CreateInstance(Type.GetType(node.Value));
+        CreateInstance(Type.GetType(node.InnerText));
     }
     #endregion
 }

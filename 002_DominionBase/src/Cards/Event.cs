@@ -477,7 +477,7 @@ namespace DominionBase.Cards
             if (obj != null)
                 return CompareTo( (IDisplayable)obj );
 
-            return String.Compare( Name, obj.Name, StringComparison.CurrentCulture );
+            return String.Compare( Name, obj?.Name, StringComparison.CurrentCulture );
         }
 
         public override string ToString()
@@ -634,14 +634,14 @@ namespace DominionBase.Cards
         }
 
         /// <summary>
-        /// Looks up a "type" attribute, and a missing one throws. The instance it creates is
+        /// Reads the "type" child element, as the static Load does. The instance it creates is
         /// discarded.
         /// </summary>
         public void Load(System.Xml.XmlNode xnEntity)
         {
             if (xnEntity == null)
                 return;
-            CreateInstance( Type.GetType( xnEntity.Attributes[ "type" ].Value ) );
+            CreateInstance( Type.GetType( xnEntity.SelectSingleNode( "type" ).InnerText ) );
         }
     }
 

@@ -401,7 +401,7 @@ namespace DominionBase.Cards
             if (obj != null)
                 return CompareTo( (IDisplayable)obj );
 
-            return String.Compare( Name, obj.Name, StringComparison.CurrentCulture );
+            return String.Compare( Name, obj?.Name, StringComparison.CurrentCulture );
         }
 
         public override string ToString()
@@ -557,14 +557,14 @@ namespace DominionBase.Cards
         }
 
         /// <summary>
-        /// Reads a "type" attribute rather than the "type" element; a missing attribute throws. The
-        /// instance it creates is discarded and this card is not changed.
+        /// Reads the "type" child element, as the static Load does. The instance it creates is
+        /// discarded and this card is not changed.
         /// </summary>
         public void Load(System.Xml.XmlNode xnEntity)
         {
             if (xnEntity == null)
                 return;
-            CreateInstance( Type.GetType( xnEntity.Attributes[ "type" ].Value ) );
+            CreateInstance( Type.GetType( xnEntity.SelectSingleNode( "type" ).InnerText ) );
         }
 
         #region Additional Internal Properties

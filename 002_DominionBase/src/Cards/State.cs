@@ -417,7 +417,7 @@ public abstract class State : IState, IPoints, IComparable<State>
         if (obj is Boon || obj is Hex || obj is Artifact)
             return -1;
 
-        var nameCompare = string.Compare(Name, obj.Name, StringComparison.CurrentCulture);
+        var nameCompare = string.Compare(Name, obj?.Name, StringComparison.CurrentCulture);
 
         if (nameCompare == 0)
             nameCompare = UniqueId.CompareTo(obj.UniqueId);
@@ -541,16 +541,16 @@ public abstract class State : IState, IPoints, IComparable<State>
     }
 
     /// <summary>
-    /// Reads a "type" attribute and builds an instance that is then thrown away, so this object's
-    /// state does not change.
+    /// Reads the "type" child element and builds an instance that is then thrown away, so this
+    /// object's state does not change.
     /// </summary>
     public void Load(XmlNode xnEntity)
     {
         if (xnEntity == null) return;
 
-        XmlNode node = xnEntity.Attributes["type"];
+        XmlNode node = xnEntity.SelectSingleNode("type");
 
-        CreateInstance(Type.GetType(node.Value));
+        CreateInstance(Type.GetType(node.InnerText));
     }
 
     #endregion

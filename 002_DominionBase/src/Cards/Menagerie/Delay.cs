@@ -83,9 +83,9 @@ namespace DominionBase.Cards.Menagerie
 
             for (int i = 0; i < setAside.Count; i++)
             {
-                // Keyed by card name, so duplicate names are offered once per TurnStarted raise
-                // and the HandledBy check blocks replay after resolving.
-                var key = Name + "_" + setAside[i].Name;
+                // Keyed by the card itself, so cards of the same name are each offered, and the
+                // HandledBy check blocks replay after resolving.
+                var key = Name + "_" + setAside[i].UniqueId;
                 if (!e.HandledBy.Contains(key) && !e.Resolvers.ContainsKey(key))
                 {
                     e.Resolvers[key] = new TurnStartedResolver(e.Player, this, Resource.PlayCard.Replace("{card}", setAside[i].ToString()),
@@ -115,8 +115,8 @@ namespace DominionBase.Cards.Menagerie
                 var card = setAside[_activeIndex];
                 var cardRetrieved = e.Player.RetrieveCardFrom(TypeClass.DelaySetAside, card);
                 player._Game.SendMessage(player, this, "Retrieve", card);
-                // Removing by index shifts later cards down, so indexes captured for other
-                // resolvers can point to a different card afterward.
+                // Removing by index shifts later cards down; TurnStarted is raised again after each
+                // resolver, so the others are queued anew with current indexes.
                 setAside.RemoveAt(_activeIndex);
                 // Always adds an action, since only Action cards can be set aside, so the
                 // set-aside card is played without using one of the player's actions.

@@ -106,9 +106,9 @@ namespace DominionBase.Cards.Menagerie
 
             for (int i = 0; i < setAside.Count; i++)
             {
-                // The key joins the event and card name, so two set-aside cards with the same name
-                // share one resolver per raise.
-                var key = Name + "_" + setAside[i].Name;
+                // The key joins the event and the card itself, so two set-aside cards with the same
+                // name each get a resolver.
+                var key = Name + "_" + setAside[i].UniqueId;
                 if (!e.HandledBy.Contains(key) && !e.Resolvers.ContainsKey(key))
                 {
                     e.Resolvers[key] = new TurnStartedResolver(e.Player, this, Resource.PlayCard.Replace("{card}", setAside[i].ToString()), delegate(IPlayer player, ref TurnStartedEventArgs eAction)

@@ -453,7 +453,7 @@ namespace DominionBase.Players.AI
             }
             if (card is Smithy)
             {
-                if (ActionsAvailable() > 0)
+                if (ActionsAvailable() > 1)
                     return 6;
             }
             if (card is Soothsayer || card is Cards.Guilds2ndEdition.Soothsayer)

@@ -34,7 +34,7 @@ namespace DominionBase.Players.AI.Bots
         {
             var result = Conditions.Select(condition => new { condition, evaluation = condition.Evaluate(player) })
                 .Select(a => a.condition)
-                .All(condition => !condition.IsTrue);
+                .All(condition => condition.IsTrue);
 
             return result;
         }
@@ -123,12 +123,12 @@ namespace DominionBase.Players.AI.Bots
             {
                 case BotRuleConditionOperator.EqualsTo:
                     {
-                        this.Value = LeftOperand.Value == RightOperand.Value;
+                        this.Value = leftDecimal == rightDecimal;
                         break;
                     }
                 case BotRuleConditionOperator.NotEqualTo:
                     {
-                        this.Value = LeftOperand.Value != RightOperand.Value;
+                        this.Value = leftDecimal != rightDecimal;
                         break;
                     }
                 case BotRuleConditionOperator.LessThan:
