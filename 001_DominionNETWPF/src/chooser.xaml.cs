@@ -177,16 +177,18 @@ namespace Dominion.NET_WPF
           }
           break;
         case ChoiceType.SupplyChooser:
-          // Only one supply is held at a time. Checking another replaces the previous one, while
-          // the earlier button stays visually checked.
+          // Only one supply is held at a time. Checking another replaces the previous one and
+          // unchecks its button.
           if (button.IsChecked == true)
           {
             ChoiceResult = new ChoiceResult(button.Tag as Supply);
+            foreach (ToggleButton other in wrapPanel1.Children.OfType<ToggleButton>())
+              if (other != button)
+                other.IsChecked = false;
           }
           else
           {
-            // Unchecking any supply button clears the result, even if a different supply was the
-            // one selected.
+            // Unchecking the one checked supply button clears the result.
             ChoiceResult = null;
           }
           break;
@@ -202,22 +204,22 @@ namespace Dominion.NET_WPF
             // positions come from IndexOf on each pass.
             if (Choice.IsOrdered && ChoiceResult.Options.Contains((string)b.Tag))
             {
-              b.Content = string.Format("#{0}: {1}", ChoiceResult.Options.IndexOf((string)b.Tag) + 1, ((string)b.Tag).RenderText());
+              ((TextBlock)b.Content).Text = string.Format("#{0}: {1}", ChoiceResult.Options.IndexOf((string)b.Tag) + 1, ((string)b.Tag).RenderText());
             }
             else
             {
-              b.Content = ((string)b.Tag).RenderText();
+              ((TextBlock)b.Content).Text = ((string)b.Tag).RenderText();
             }
             break;
           case ChoiceType.HandChooser:
           case ChoiceType.PileChooser:
             if (Choice.IsOrdered && ChoiceResult.Cards.Contains((Card)b.Tag))
             {
-              b.Content = string.Format("#{0}: {1}", ChoiceResult.Cards.IndexOf((Card)b.Tag) + 1, ((Card)b.Tag).Name);
+              ((TextBlock)b.Content).Text = string.Format("#{0}: {1}", ChoiceResult.Cards.IndexOf((Card)b.Tag) + 1, ((Card)b.Tag).Name);
             }
             else
             {
-              b.Content = ((Card)b.Tag).Name;
+              ((TextBlock)b.Content).Text = ((Card)b.Tag).Name;
             }
             break;
         }
@@ -225,9 +227,10 @@ namespace Dominion.NET_WPF
 
       if (ChoiceResult != null)
       {
-        // OK is enabled whenever a result object exists, even with an empty list. Only the supply
-        // chooser sets it back to null.
-        this.bOK.IsEnabled = true;
+        // OK is enabled while the number picked lies between Choice.Minimum and Choice.Maximum.
+        // Only the supply chooser sets the result back to null.
+        int picked = ChoiceResult.Supply != null ? 1 : Choice.ChoiceType == ChoiceType.GenericSimpleChoice ? ChoiceResult.Options.Count : ChoiceResult.Cards.Count;
+        this.bOK.IsEnabled = picked >= Choice.Minimum && picked <= Choice.Maximum;
       }
       else
       {
