@@ -28,7 +28,7 @@ namespace DominionBase.Players.AI
     /// AI opponent that plays one randomly chosen combo strategy (a Bot) suited to the kingdom;
     /// when no Bot fits, every override falls through to Standard behaviour.
     /// </summary>
-    public class Combo : Standard
+    public partial class Combo : Standard
     {
         #region Properties
 
