@@ -134,7 +134,7 @@ namespace Dominion.NET_WPF
       cbAutoClick.IsChecked = Settings.Chooser_AutomaticallyClickWhenSatisfied;
     }
 
-    private void toggleButton_Checked(object sender, RoutedEventArgs e)
+    private void toggleButton_Click(object sender, RoutedEventArgs e)
     {
       ToggleButton button = sender as ToggleButton;
 
@@ -300,7 +300,7 @@ namespace Dominion.NET_WPF
       result.MaxHeight = 100.0;
       result.MaxWidth = 180.0;
       // Click, not Checked, is used, so the handler runs for both checking and unchecking.
-      result.Click += new RoutedEventHandler(toggleButton_Checked);
+      result.Click += new RoutedEventHandler(toggleButton_Click);
       result.MouseDown += new MouseButtonEventHandler(toggleButton_MouseDown);
       result.MouseUp += new MouseButtonEventHandler(toggleButton_MouseUp);
       return result;
@@ -332,7 +332,7 @@ namespace Dominion.NET_WPF
         button.IsChecked = false;
         // Setting IsChecked in code does not raise Click, so the handler is called directly to
         // keep ChoiceResult in step.
-        toggleButton_Checked(button, null);
+        toggleButton_Click(button, null);
       }
       bOK_Click(this.bOK, null);
     }
@@ -347,13 +347,13 @@ namespace Dominion.NET_WPF
         // Clearing first means each button is added exactly once, in panel order. Without it, a
         // button already checked would be added a second time to Options or Cards.
         button.IsChecked = false;
-        toggleButton_Checked(button, null);
+        toggleButton_Click(button, null);
       }
 
       foreach (ToggleButton button in wrapPanel1.Children.OfType<ToggleButton>())
       {
         button.IsChecked = true;
-        toggleButton_Checked(button, null);
+        toggleButton_Click(button, null);
       }
       bOK_Click(this.bOK, null);
     }

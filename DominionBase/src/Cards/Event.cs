@@ -42,8 +42,8 @@ namespace DominionBase.Cards
             Source = source;
             BaseCost = cost;
             _Benefit = new CardBenefit();
-            // Passing 0 clears the Basic default, and any other value is combined with Basic.
-            if (traits == 0)
+            // Passing None clears the Basic default, and any other value is combined with Basic.
+            if (traits == Traits.None)
                 _Traits = traits;
             else
                 _Traits |= traits;
@@ -497,11 +497,11 @@ namespace DominionBase.Cards
         public string Text {
             get {
                 StringBuilder sb = new StringBuilder();
-                StringBuilder sbb = new StringBuilder();
+                StringBuilder benefitText = new StringBuilder();
 
                 if (_Benefit.Any)
                 {
-                    sbb.Append(_Benefit.Text);
+                    benefitText.Append(_Benefit.Text);
                 }
 
                 if (!String.IsNullOrEmpty( _ActionText ))
@@ -512,7 +512,7 @@ namespace DominionBase.Cards
                         sb.AppendLine();
                     }
 
-                    sb.Append( _ActionText.Replace( "<benefit/>", sbb.ToString() ) );
+                    sb.Append( _ActionText.Replace( "<benefit/>", benefitText.ToString() ) );
                 }
 
                 if (!String.IsNullOrEmpty( _ExtraText ))
@@ -612,9 +612,7 @@ namespace DominionBase.Cards
         }
         public System.Xml.XmlNode GenerateXml(System.Xml.XmlDocument doc)
         {
-            var cardNode = doc.CreateElement( "event" );
-
-            return cardNode;
+            return doc.CreateElement( "event" );
         }
 
         /// <summary>
@@ -623,10 +621,10 @@ namespace DominionBase.Cards
         /// </summary>
         public static Event Load(IGame game, System.Xml.XmlNode xnEntity)
         {
-            var _Type = xnEntity.SelectSingleNode( "type" );
-            if ( _Type == null )
+            var typeNode = xnEntity.SelectSingleNode( "type" );
+            if ( typeNode == null )
                 return null;
-            Event card = CreateInstance( Type.GetType( _Type.InnerText ) );
+            Event card = CreateInstance( Type.GetType( typeNode.InnerText ) );
 
             card.Load( xnEntity );
 

@@ -37,9 +37,9 @@ namespace DominionBase.Cards
         {
             Name = Resources.Get( $"{source}_{Type.Name}_Name" );
             Source = source;
-            // _Traits starts as Basic, so passing 0 clears it and any other value adds to Basic
+            // _Traits starts as Basic, so passing None clears it and any other value adds to Basic
             // rather than replacing it.
-            if (traits == 0)
+            if (traits == Traits.None)
                 _Traits = traits;
             else
                 _Traits |= traits;
@@ -535,9 +535,7 @@ namespace DominionBase.Cards
         }
         public System.Xml.XmlNode GenerateXml(System.Xml.XmlDocument doc)
         {
-            var cardNode = doc.CreateElement( "landmark" );
-
-            return cardNode;
+            return doc.CreateElement( "landmark" );
         }
 
         /// <summary>
@@ -546,10 +544,10 @@ namespace DominionBase.Cards
         /// </summary>
         public static Landmark Load(IGame game, System.Xml.XmlNode xnEntity)
         {
-            var _Type = xnEntity.SelectSingleNode( "type" );
-            if ( _Type == null )
+            var typeNode = xnEntity.SelectSingleNode( "type" );
+            if ( typeNode == null )
                 return null;
-            Landmark card = CreateInstance( Type.GetType( _Type.InnerText ) );
+            Landmark card = CreateInstance( Type.GetType( typeNode.InnerText ) );
 
             card.Load( xnEntity );
 

@@ -32,8 +32,8 @@ namespace DominionBase.Cards.Adventures
       }
       // The token may already sit on a table pile; in that case it is moved from there and not
       // from the player's pile.
-      ITableable skTokens = player._Game.Table.TableEntities.FirstOrDefault(skv => skv.Value.Tokens.Any(t => t is PlusOneBuyToken && ((PlusOneBuyToken)t).Owner == player)).Value;
-      Token token = skTokens == null ? player.TokenPiles[TypeClass.PlusOneBuyToken].FirstOrDefault() : skTokens.Tokens.FirstOrDefault(t => t is PlusOneBuyToken && ((PlusOneBuyToken)t).Owner == player);
+      ITableable tokenHolder = player._Game.Table.TableEntities.FirstOrDefault(skv => skv.Value.Tokens.Any(t => t is PlusOneBuyToken && ((PlusOneBuyToken)t).Owner == player)).Value;
+      Token token = tokenHolder == null ? player.TokenPiles[TypeClass.PlusOneBuyToken].FirstOrDefault() : tokenHolder.Tokens.FirstOrDefault(t => t is PlusOneBuyToken && ((PlusOneBuyToken)t).Owner == player);
       SupplyCollection supplies = new SupplyCollection(
         player._Game.Table.TableEntities.FindAll<ISupply>(
           s => s.CanGain()
@@ -45,8 +45,8 @@ namespace DominionBase.Cards.Adventures
       {
         // Nothing is gained and the token stays where it is when no supply is chosen.
         player.Gain(result.Supply, this);
-        if(skTokens != null)
-          skTokens.RemoveToken(token);
+        if(tokenHolder != null)
+          tokenHolder.RemoveToken(token);
         else
           player.RemoveToken(token);
         result.Supply.AddToken(token);

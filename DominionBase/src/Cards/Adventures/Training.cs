@@ -31,8 +31,8 @@ namespace DominionBase.Cards.Adventures
       }
       // When the token is already on a table entity, it is taken from there so that only one copy
       // exists.
-      ITableable skTokens = player._Game.Table.TableEntities.FirstOrDefault(skv => skv.Value.Tokens.Any(t => t is PlusOneCoinToken && ((PlusOneCoinToken)t).Owner == player)).Value;
-      Token token = skTokens == null ? player.TokenPiles[TypeClass.PlusOneCoinToken].FirstOrDefault() : skTokens.Tokens.FirstOrDefault(t => t is PlusOneCoinToken && ((PlusOneCoinToken)t).Owner == player);
+      ITableable tokenHolder = player._Game.Table.TableEntities.FirstOrDefault(skv => skv.Value.Tokens.Any(t => t is PlusOneCoinToken && ((PlusOneCoinToken)t).Owner == player)).Value;
+      Token token = tokenHolder == null ? player.TokenPiles[TypeClass.PlusOneCoinToken].FirstOrDefault() : tokenHolder.Tokens.FirstOrDefault(t => t is PlusOneCoinToken && ((PlusOneCoinToken)t).Owner == player);
       // Action piles are offered without a cost or gain check, so an empty pile can be chosen.
       SupplyCollection supplies = new SupplyCollection(
         player._Game.Table.TableEntities.FindAll<ISupply>(s => s.Category.HasFlag(Categories.Action)));
@@ -42,8 +42,8 @@ namespace DominionBase.Cards.Adventures
       {
         // The token is removed from its current holder before it is added, so it never sits in two
         // places.
-        if(skTokens != null)
-          skTokens.RemoveToken(token);
+        if(tokenHolder != null)
+          tokenHolder.RemoveToken(token);
         else
           player.RemoveToken(token);
         result.Supply.AddToken(token);

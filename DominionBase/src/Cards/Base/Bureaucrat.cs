@@ -39,10 +39,10 @@ namespace DominionBase.Cards.Base
           else 
           {
             var choice=new Choice(Resource.TopdeckCard, this, attackedPlayer.Hand[Categories.Victory], ChoiceOutcome.Select, attackedPlayer, false, false, 1, 1);
-            var cardToReorder=attackedPlayer.MakeChoice(choice);
-            if(cardToReorder.Cards.Any())
+            var choiceResult=attackedPlayer.MakeChoice(choice);
+            if(choiceResult.Cards.Any())
             {
-              var reorderedCard=attackedPlayer.RetrieveCardFrom(DeckLocation.Hand, cardToReorder.Cards[0]);
+              var reorderedCard=attackedPlayer.RetrieveCardFrom(DeckLocation.Hand, choiceResult.Cards[0]);
               // The card passes through Revealed so other players can see it before it goes onto
               // the deck.
               attackedPlayer.AddCardInto(DeckLocation.Revealed, reorderedCard);

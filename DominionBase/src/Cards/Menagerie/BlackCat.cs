@@ -38,12 +38,12 @@ namespace DominionBase.Cards.Menagerie
             // as a normal action.
             if (player._Game.ActivePlayer != player)
             {
-                var i1 = player._Game.GetPlayersStartingWithEnumerator(player);
+                var enumerator = player._Game.GetPlayersStartingWithEnumerator(player);
                 // Skips the playing player, who the enumerator yields first.
-                i1.MoveNext();
-                while (i1.MoveNext())
+                enumerator.MoveNext();
+                while (enumerator.MoveNext())
                 {
-                    var p = i1.Current;
+                    var p = enumerator.Current;
                     if (!IsAttackBlocked[p])
                     {
                         p.Gain(player._Game.Table.Curse, this, 1);
@@ -60,14 +60,14 @@ namespace DominionBase.Cards.Menagerie
             {
                 // Existing subscriptions are removed from every player and re-added for all but
                 // this player, so each player holds at most one.
-                var i1 = player._Game.GetPlayersStartingWithEnumerator(player);
+                var enumerator = player._Game.GetPlayersStartingWithEnumerator(player);
                 // We don't want this to trigger for anything that gets gained with Black Cat itself, so ensure that the active player doesn't trigger this yet.
-                while (i1.MoveNext())
+                while (enumerator.MoveNext())
                 {
-                    i1.Current.CardGained -= Player_CardGained;
-                    if (i1.Current != player)
+                    enumerator.Current.CardGained -= Player_CardGained;
+                    if (enumerator.Current != player)
                     {
-                        i1.Current.CardGained += Player_CardGained;
+                        enumerator.Current.CardGained += Player_CardGained;
                     }
                 }
             }

@@ -25,24 +25,24 @@ namespace DominionBase.Cards.Menagerie
             var choices = player.Hand[c => !c.Category.HasFlag(Categories.Victory)];
             if (choices.Any())
             {
-                var choice1 = new Choice(Resource.ChooseToTrashOptional, this, choices, ChoiceOutcome.Trash, player, false, false);
-                var choice1Result = player.MakeChoice(choice1);
+                var trashChoice = new Choice(Resource.ChooseToTrashOptional, this, choices, ChoiceOutcome.Trash, player, false, false);
+                var trashChoiceResult = player.MakeChoice(trashChoice);
 
-                if (choice1Result.Cards.Any())
+                if (trashChoiceResult.Cards.Any())
                 {
-                    var cardToTrash = choice1Result.Cards[0];
-                    player.Trash(this, player.RetrieveCardsFrom(DeckLocation.Hand, choice1Result.Cards));
+                    var cardToTrash = trashChoiceResult.Cards[0];
+                    player.Trash(this, player.RetrieveCardsFrom(DeckLocation.Hand, trashChoiceResult.Cards));
                     // The cost is computed after trashing, with the game's current cost modifiers.
                     // Example: trashing a 3-cost card allows gains costing up to 5.
                     var trashedCardCost = player._Game.ComputeCost(cardToTrash);
                     var supplyChoices = new SupplyCollection(player._Game.Table.TableEntities.FindAll<ISupply>(supply => supply.CanGain() && supply.CurrentCost <= trashedCardCost + new Coin(2)));
-                    var choice2 = new Choice(Resource.GainCard, this, supplyChoices, ChoiceOutcome.Gain, player, false);
-                    var choice2Result = player.MakeChoice(choice2);
+                    var gainChoice = new Choice(Resource.GainCard, this, supplyChoices, ChoiceOutcome.Gain, player, false);
+                    var gainChoiceResult = player.MakeChoice(gainChoice);
 
                     // A null supply means no gain was chosen or none could be gained.
-                    if (choice2Result.Supply != null)
+                    if (gainChoiceResult.Supply != null)
                     {
-                        player.Gain(choice2Result.Supply, this, 1);
+                        player.Gain(gainChoiceResult.Supply, this, 1);
                     }
                 }
             }

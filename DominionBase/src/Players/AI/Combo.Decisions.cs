@@ -62,11 +62,11 @@ namespace DominionBase.Players.AI
 					{
 						// This uses First rather than FirstOrDefault, so it throws if the hand has
 						// a Tactician but choice.Cards does not.
-						Card withTact = choice.Cards.First(c => c is DominionBase.Cards.Seaside.Tactician || c is DominionBase.Cards.Seaside2ndEdition.Tactician);
+						Card tactician = choice.Cards.First(c => c is DominionBase.Cards.Seaside.Tactician || c is DominionBase.Cards.Seaside2ndEdition.Tactician);
 						return
 							new ChoiceResult(
 								new CardCollection(
-									choice.Cards.Where(c => c != withTact)
+									choice.Cards.Where(c => c != tactician)
 										.OrderBy(c => GetDiscardPriority(c, 1))
 										.Skip(1)));
 					}
@@ -232,9 +232,9 @@ namespace DominionBase.Players.AI
 						choice.Supplies.Values.OfType<ISupply>().Max(s => s.CurrentCost.Coin.Value);
 					bool potion =
 						choice.Supplies.Values.OfType<ISupply>().Any(s => s.CurrentCost.Potion > 0);
-					using (Currency would = new Currency(coin, potion ? 1 : 0, 0))
+					using (Currency budget = new Currency(coin, potion ? 1 : 0, 0))
 					{
-						IBuyable desiredCard = GetDesiredCard(would, false) ??GetBestCardInSupplyFor(RealThis, null, would);
+						IBuyable desiredCard = GetDesiredCard(budget, false) ??GetBestCardInSupplyFor(RealThis, null, budget);
 						// This throws if desiredCard is null, which happens when both lookups
 						// fail.
 						ISupply gain =
@@ -402,9 +402,9 @@ namespace DominionBase.Players.AI
 		{
 			// Summon gains an Action card costing up to 4 coin, so the search is limited to that
 			// budget.
-			using (Currency would = new Currency(4, 0, 0))
+			using (Currency budget = new Currency(4, 0, 0))
 			{
-				IBuyable desiredCard = GetDesiredCard(Categories.Action, would) ?? GetBestCardInSupplyFor(RealThis, Categories.Action, would);
+				IBuyable desiredCard = GetDesiredCard(Categories.Action, budget) ?? GetBestCardInSupplyFor(RealThis, Categories.Action, budget);
 				ISupply gain = choice.Supplies.Values.OfType<ISupply>().FirstOrDefault(s => s.TopCard.Type == desiredCard.Type);
 				if (gain != null)
 					return new ChoiceResult(gain);

@@ -476,12 +476,12 @@ namespace DominionBase.Players.AI
                     return 32;
                 if (RealThis.Hand[Categories.Action].Count - RealThis.Hand.Count(c => c is Squire || c is Cards.DarkAges2ndEdition.Squire) > RealThis.Hand.Count(c => c.Traits.HasFlag(Traits.Terminal)))
                     return 32;
-                // Despite its name this amount is 1000 coins and 1 potion; it only tests whether
+                // This amount of 1000 coins and 1 potion only tests whether
                 // any Attack can be gained, and Squire goes to 40 when there is one, the player
                 // owns no Attack and has Amulet in hand.
-                using (Currency fiveCost = new Currency(1000, 1, 0))
+                using (Currency unlimitedCost = new Currency(1000, 1, 0))
                 {
-                    if (GetBestCardInSupplyFor(RealThis, Categories.Attack, fiveCost, false, null) != null)
+                    if (GetBestCardInSupplyFor(RealThis, Categories.Attack, unlimitedCost, false, null) != null)
                     {
                         if (RealThis.CountAll(null, c => c.Category.HasFlag(Categories.Attack), true, false) == 0)
                         {

@@ -42,13 +42,13 @@ namespace DominionBase.Players.AI.Bots
         /// </summary>
         public static BotCollection ParseBots()
         {
-            var allCards = ItemCollection<Card>.GetAllCards(c => c.Location == 0 || c.Location == Location.Kingdom || c.Location == Location.LandscapeCard || c.Location == Location.Special, EditionUsage.SecondPriority).ToList();
+            var allCards = ItemCollection<Card>.GetAllCards(c => c.Location == Location.General || c.Location == Location.Kingdom || c.Location == Location.LandscapeCard || c.Location == Location.Special, EditionUsage.SecondPriority).ToList();
 
-            var fileToLoad = Assembly.GetExecutingAssembly();
+            var assembly = Assembly.GetExecutingAssembly();
             // A null resolver stops DTDs and external entities in the embedded XML from being
             // fetched.
             var document = new XmlDocument { XmlResolver = null };
-            using (var fileStream = fileToLoad.GetManifestResourceStream("DominionBase.Resources.CardSettings.xml"))
+            using (var fileStream = assembly.GetManifestResourceStream("DominionBase.Resources.CardSettings.xml"))
             {
                 var xmlReaderSettings = new XmlReaderSettings() { XmlResolver = null };
 
@@ -88,7 +88,7 @@ namespace DominionBase.Players.AI.Bots
 
 
             document = new XmlDocument { XmlResolver = null };
-            using (Stream fileStream = fileToLoad.GetManifestResourceStream("DominionBase.Resources.DomBots.xml"))
+            using (Stream fileStream = assembly.GetManifestResourceStream("DominionBase.Resources.DomBots.xml"))
             {
                 var xmlReaderSettings = new XmlReaderSettings() { XmlResolver = null };
                 using (var xmlReader = XmlReader.Create(fileStream, xmlReaderSettings))
@@ -128,15 +128,15 @@ namespace DominionBase.Players.AI.Bots
 
                     // A single buy entry that matches no card drops the whole bot.
                     bool dismiss = false;
-                    var innerNodes = node.SelectNodes("buy");
-                    if (innerNodes != null)
-                        foreach (XmlNode innerNode in innerNodes)
+                    var buyNodes = node.SelectNodes("buy");
+                    if (buyNodes != null)
+                        foreach (XmlNode buyNode in buyNodes)
                         {
-                            if (innerNode.Attributes == null)
+                            if (buyNode.Attributes == null)
                                 continue;
                             // Example: "Native_Village" becomes "NativeVillage", which is then
                             // compared case-insensitively with ImageName.
-                            string mappedName = MapCardName(innerNode.Attributes["name"].Value);
+                            string mappedName = MapCardName(buyNode.Attributes["name"].Value);
 
                             var matchingCards = allCards.Where(c => c.ImageName.ToUpperInvariant() == mappedName.ToUpperInvariant()).ToList();
                             // Every card sharing the image name must be on the table, but only the
@@ -156,15 +156,15 @@ namespace DominionBase.Players.AI.Bots
                             // The strategy attribute is optional, and an unparsable value is
                             // ignored. A later buy entry for the same card overwrites an earlier
                             // strategy.
-                            if (Enum.TryParse(innerNode.Attributes["strategy"]?.Value, true, out strategy))
+                            if (Enum.TryParse(buyNode.Attributes["strategy"]?.Value, true, out strategy))
                             {
                                 bot.RuleStrategies[buyable] = strategy;
                             }
 
                             var rule = new BotRule { Buyable = buyable };
-                            foreach (var innerChildNode in innerNode.SelectNodes("condition"))
+                            foreach (var conditionNode in buyNode.SelectNodes("condition"))
                             {
-                                var condition = new BotRuleCondition((XmlNode)innerChildNode);
+                                var condition = new BotRuleCondition((XmlNode)conditionNode);
                                 rule.Conditions.Add(condition);
                             }
                             // The order of rules here is the priority order used by FindCardToBuy.

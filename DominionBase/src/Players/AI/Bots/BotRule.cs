@@ -32,11 +32,9 @@ namespace DominionBase.Players.AI.Bots
 
         internal bool WantsToBuyOrGainNow(IPlayer player)
         {
-            var result = Conditions.Select(condition => new { condition, evaluation = condition.Evaluate(player) })
+            return Conditions.Select(condition => new { condition, evaluation = condition.Evaluate(player) })
                 .Select(a => a.condition)
                 .All(condition => condition.IsTrue);
-
-            return result;
         }
 
         public override string ToString()
